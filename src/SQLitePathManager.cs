@@ -40,9 +40,8 @@ namespace EnCore.SqLite.iOS
 
         public string CacheDirectoryPath
         {
-            // AbsoluteString yields a file URL string, not a plain file-system path; index 0 takes
-            // the first user-domain caches entry.
-            get { return Foundation.NSFileManager.DefaultManager.GetUrls(Foundation.NSSearchPathDirectory.CachesDirectory, Foundation.NSSearchPathDomain.User)[0].AbsoluteString; }
+            // Index 0 takes the first user-domain caches entry.
+            get { return Foundation.NSFileManager.DefaultManager.GetUrls(Foundation.NSSearchPathDirectory.CachesDirectory, Foundation.NSSearchPathDomain.User)[0].Path; }
         }
     }
 }
